@@ -99,7 +99,7 @@
                         lbltelefon.ForeColor = System.Drawing.Color.Black;
                     }
 
-                    if (txtAd.Text != null && txtAd.Text.Length > 1 && txtAdres.Text != null && txtAdres.Text.Length > 1 && txtEmail.Text != null && txtEmail.Text.Length > 1 && maskTelefon.MaskCompleted == true)
+                    if (txtTc.Text.Length >= 11 && txtAd.Text != null && txtAd.Text.Length > 1 && txtAdres.Text != null && txtAdres.Text.Length > 1 && txtEmail.Text != null && txtEmail.Text.Length > 1 && maskTelefon.MaskCompleted == true)
                     {
                         try
                         {
@@ -119,7 +119,7 @@
                             komut.Parameters.AddWithValue("?", txtAdres.Text);
                             komut.Parameters.AddWithValue("?", txtEmail.Text);
                             komut.Parameters.AddWithValue("?", txtTc.Text);
-                            komut.ExecuteNonQuery();
+                            if (komut.ExecuteNonQuery() == 0) throw new Exception("Bu TC Kimlik Numarasına Ait Müşteri Bulunamadı");
                             baglantım.Close();
                             Customer_Show();
                             MessageBox.Show("Kayıt Başarılı Bir Şekilde Güncellendi", "YA Stok Takip Programı", MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -251,6 +251,7 @@
                     dataGridView1.Dock = DockStyle.Bottom;
                     dataGridView1.Location = new System.Drawing.Point(3, 231);
                     dataGridView1.Name = "dataGridView1";
+                    dataGridView1.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
                     dataGridView1.Size = new System.Drawing.Size(972, 466);
                     dataGridView1.TabIndex = 14;
                     // 

@@ -67,7 +67,7 @@ public class UpdateCustomerScreenTests : IDisposable {
 
     void Incele(int row) {
         DataGridView grid = Find<DataGridView>("dataGridView1");
-        grid.Rows[row].Selected = true;
+        grid.CurrentCell = grid.Rows[row].Cells["ADRES"]; // a click on a cell, as a user picks a row
         grid.ContextMenuStrip.Items["inceleToolStripMenuItem"].PerformClick();
     }
 
@@ -131,6 +131,11 @@ public class UpdateCustomerScreenTests : IDisposable {
         Assert.Equal(Color.Red, Find<Label>("lblMail").ForeColor);
         Assert.Equal(Color.Black, Find<Label>("lblAd").ForeColor);
         Assert.Equal("Mehmet Kaya", Sql("SELECT ADI_SOYAD FROM Musteri WHERE TC = '10987654321'").Rows[0][0]);
+
+        Find<TextBox>("txtEmail").Text = "mehmet@ornek.com";
+        Find<TextBox>("txtTc").Text = "1098765432";
+        Assert.Equal(0, BoxesShownDuring(() => Find<Button>("btnMusteriEkle").PerformClick()));
+        Assert.Equal(Color.Red, Find<Label>("lblTc").ForeColor);
     }
 
     [Fact]
